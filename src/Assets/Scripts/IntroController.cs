@@ -1,0 +1,39 @@
+using UnityEngine;
+
+public class Intro : MonoBehaviour {
+
+
+		// Raycast cast
+		private Ray ray;
+		private RaycastHit hit;
+
+	// Use this for initialization
+	void Start () {
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+		if(Input.GetMouseButtonDown (0))
+		{
+			ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+			if(Physics.Raycast(ray, out hit))
+			{
+				
+				if(hit.transform.name == "Logo")
+					animation.Play("WaterIntro");
+				
+				if(hit.transform.name == "Logo")
+					animation.Play("OilRigIntro");
+					
+				if(hit.transform.name == "Logo")
+					animation.Play("SphereOff");
+					
+				if(hit.transform.name == "Logo")
+					animation.Play("TextOff2");
+				
+			}
+		}
+
+	}
+}
