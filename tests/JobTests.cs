@@ -39,14 +39,14 @@ public class JobTests
 	[Fact]
 	public void IntroPlaysItsFourClips()
 	{
-		Assert.Equal(Lines("Play WaterIntro", "Play OilRigIntro", "Play SphereOff", "Play TextOff2"),
+		Assert.Equal(Lines("Play WaterIntro", "Blend OilRigIntro", "Blend SphereOff", "Blend TextOff2"),
 			Play(Camera + "add Animation Camera\nadd Intro Camera\nobject 0 0 0 Logo\nclick 512 384\n"));
 	}
 
 	[Fact]
 	public void SlidePanelsSlidesThePressedPanelAndTheOthersBack()
 	{
-		Assert.Equal(Lines("Play CustomersSlide", "Play WelcomeSlideBack", "Play IndustrySlideBack", "Play VideosSlideBack", "Play HelpSlideBack"),
+		Assert.Equal(Lines("Play CustomersSlide", "Blend WelcomeSlideBack", "Blend IndustrySlideBack", "Blend VideosSlideBack", "Blend HelpSlideBack"),
 			Play(Camera + "add Animation Camera\nadd SlidePanels Camera\nobject -2 0 0 WelcomeBtn\nobject 0 0 0 CustomersBtn\nclick 512 384\n"));
 	}
 

@@ -1,5 +1,7 @@
 // A plain stand-in for Unity's engine, written from the scripts' calls: the GUI, and effects printed one line each.
 using System;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -20,9 +22,27 @@ namespace UnityEngine
 		public static void LogError(object message) { Console.WriteLine("Error " + message); }
 	}
 
+	// Every clip is on one layer and plays until stopped: Play stops the others, Blend leaves them playing.
 	public class Animation : Component
 	{
-		public void Play(string clip) { Console.WriteLine("Play " + clip); }
+		readonly List<string> playing = new List<string>();
+
+		public void Play(string clip)
+		{
+			foreach (var other in playing.Where(c => c != clip))
+				Console.WriteLine("Stop " + other);
+			playing.RemoveAll(c => c != clip);
+			Start("Play ", clip);
+		}
+
+		public void Blend(string clip) { Start("Blend ", clip); }
+
+		void Start(string how, string clip)
+		{
+			if (!playing.Contains(clip))
+				playing.Add(clip);
+			Console.WriteLine(how + clip);
+		}
 	}
 
 	// Blank placeholders.

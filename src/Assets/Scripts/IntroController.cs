@@ -24,13 +24,13 @@ public class Intro : MonoBehaviour {
 					animation.Play("WaterIntro");
 				
 				if(hit.transform.name == "Logo")
-					animation.Play("OilRigIntro");
+					animation.Blend("OilRigIntro");
 					
 				if(hit.transform.name == "Logo")
-					animation.Play("SphereOff");
+					animation.Blend("SphereOff");
 					
 				if(hit.transform.name == "Logo")
-					animation.Play("TextOff2");
+					animation.Blend("TextOff2");
 				
 			}
 		}

@@ -23,46 +23,46 @@ public class SlidePanels : MonoBehaviour {
 				if(hit.transform.name == "WelcomeBtn")
 					{
 					animation.Play("IndustrySlideBack");
-					animation.Play("WelcomeSlide");
-					animation.Play("CustomersSlideBack");
-					animation.Play("VideosSlideBack");
-					animation.Play("HelpSlideBack");
+					animation.Blend("WelcomeSlide");
+					animation.Blend("CustomersSlideBack");
+					animation.Blend("VideosSlideBack");
+					animation.Blend("HelpSlideBack");
 					}
 				
 				if(hit.transform.name == "IndustryBtn")
 					{
 					animation.Play("IndustrySlide");
-					animation.Play("WelcomeSlideBack");
-					animation.Play("CustomersSlideBack");
-					animation.Play("VideosSlideBack");
-					animation.Play("HelpSlideBack");
+					animation.Blend("WelcomeSlideBack");
+					animation.Blend("CustomersSlideBack");
+					animation.Blend("VideosSlideBack");
+					animation.Blend("HelpSlideBack");
 					}
 					
 				if(hit.transform.name == "CustomersBtn")
 					{
 					animation.Play("CustomersSlide");
-					animation.Play("WelcomeSlideBack");
-					animation.Play("IndustrySlideBack");
-					animation.Play("VideosSlideBack");
-					animation.Play("HelpSlideBack");
+					animation.Blend("WelcomeSlideBack");
+					animation.Blend("IndustrySlideBack");
+					animation.Blend("VideosSlideBack");
+					animation.Blend("HelpSlideBack");
 					}
 					
 				if(hit.transform.name == "VideosBtn")
 					{
 					animation.Play("VideosSlide");
-					animation.Play("WelcomeSlideBack");
-					animation.Play("IndustrySlideBack");
-					animation.Play("CustomersSlideBack");
-					animation.Play("HelpSlideBack");
+					animation.Blend("WelcomeSlideBack");
+					animation.Blend("IndustrySlideBack");
+					animation.Blend("CustomersSlideBack");
+					animation.Blend("HelpSlideBack");
 					}
 					
 				if(hit.transform.name == "HelpBtn")
 					{
 					animation.Play("HelpSlide");
-					animation.Play("WelcomeSlideBack");
-					animation.Play("IndustrySlideBack");
-					animation.Play("CustomersSlideBack");
-					animation.Play("VideosSlideBack");
+					animation.Blend("WelcomeSlideBack");
+					animation.Blend("IndustrySlideBack");
+					animation.Blend("CustomersSlideBack");
+					animation.Blend("VideosSlideBack");
 					}
 					
 			}
