@@ -34,6 +34,7 @@ public class Exit : MonoBehaviour {
 		if(!btnTexture)
 		{
 			Debug.LogError("Please assign a texture on the inspector");
+			GUILayout.EndArea();
 			return;
 		}
 

@@ -34,6 +34,7 @@ public class BackGUI_T : MonoBehaviour {
 		if(!btnTexture)
 		{
 			Debug.LogError("Please assign a texture on the inspector");
+			GUILayout.EndArea();
 			return;
 		}
 
