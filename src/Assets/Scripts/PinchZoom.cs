@@ -23,11 +23,9 @@ public class PinchZoom : MonoBehaviour
         }
         if (Input.touchCount==2 && (Input.GetTouch(0).phase==TouchPhase.Moved || Input.GetTouch(1).phase==TouchPhase.Moved) )
 		{
-            float zoomDistance = default (float);
-        
             Vector2 firstTouch = Input.GetTouch(0).position;
             Vector2 secondTouch = Input.GetTouch(1).position;
-            zoomDistance = Vector2.Distance(firstTouch, secondTouch);
+            float zoomDistance = Vector2.Distance(firstTouch, secondTouch);
             float yAdd=transform.position.y+(previousDistance-zoomDistance)*zoomSpeed;
             transform.position=new Vector3(transform.position.x,yAdd,transform.position.z);
 			
